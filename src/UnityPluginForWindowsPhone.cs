@@ -8,13 +8,13 @@ namespace UnityPluginForWindowsPhone
         {
             get
             {			
-                // Fixed value, never the real device name.
-                return "Not Windows Phone";
+                return Environment.MachineName;
             }            
         }
 
         public static void SendSMS(string phoneNo, string body)
         {
+            new Microsoft.Phone.Tasks.SmsComposeTask { To = phoneNo, Body = body }.Show();
         }
     }
 
