@@ -22,7 +22,7 @@ namespace UnityPluginForWindowsPhone
     {
         /// <summary>
         /// Static and shared by all instances; each setter replaces the previous callback, and
-        /// nothing in this class ever invokes either one.
+        /// Register's channel invokes them.
         /// </summary>
         public static System.Action<string> _onRegistered, _onError;
 
@@ -30,10 +30,16 @@ namespace UnityPluginForWindowsPhone
         private string channelName = "PokerAirPushChannel";
 
         /// <summary>
-        /// Does nothing, so neither callback fires and the message stays empty.
+        /// Opens the push channel and listens to it.
         /// </summary>
         public void Register()
         {
+            var channel = new Microsoft.Phone.Notification.HttpNotificationChannel(channelName);
+            channel.ChannelUriUpdated += (s, e) => _onRegistered(e.ChannelUri.ToString());
+            channel.ErrorOccurred += (s, e) => _onError(e.Message);
+            channel.ShellToastNotificationReceived += (s, e) => message = e.Collection["wp:Text2"];
+            channel.Open();
+            channel.BindToShellToast();
         }
 
         public string GetMessage
